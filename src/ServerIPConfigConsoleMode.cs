@@ -210,7 +210,8 @@ namespace ServerIPConfig
 
         /// <summary>
         /// Most entries revert to their registry defaults, but the certificate fields become empty
-        /// and UseZFPOverLL becomes false. The result is saved at once.
+        /// when IsZfpEnabled, and UseZFPOverLL becomes false when IsZFPOverLLEnabled too, as in
+        /// ServerTab; the model holds neither otherwise. The result is saved at once.
         /// </summary>
         private void Reset()
         {
@@ -227,10 +228,17 @@ namespace ServerIPConfig
             _serverTabModel.PublisherSecondaryServerPort = RegistrySettings.PublisherSecondaryServerPort.DefaultValue;
             _serverTabModel.ActiveDirAuthentication = RegistrySettings.ActiveDirAuthentication.DefaultValue;
             _serverTabModel.ActiveDirEntry = RegistrySettings.ActiveDirEntry.DefaultValue;
-            _serverTabModel.CertApp = string.Empty;
-            _serverTabModel.CertRoot = string.Empty;
-            _serverTabModel.CertAppCredName = string.Empty;
-            _serverTabModel.UseZFPOverLL = false;
+            if (_serverTabModel.IsZfpEnabled)
+            {
+                _serverTabModel.CertApp = string.Empty;
+                _serverTabModel.CertRoot = string.Empty;
+                _serverTabModel.CertAppCredName = string.Empty;
+
+                if (_serverTabModel.IsZFPOverLLEnabled)
+                {
+                    _serverTabModel.UseZFPOverLL = false;
+                }
+            }
             _serverTabModel.Save();
         }
 
