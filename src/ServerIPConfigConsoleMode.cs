@@ -162,12 +162,27 @@ namespace ServerIPConfig
                         _serverTabModel.ActiveDirEntry = s.Value;
                         break;
                     case ConsoleSettings.APPCERTPATH:
+                        if (!_serverTabModel.IsZfpEnabled)
+                        {
+                            failedFlag = true;
+                            break;
+                        }
                         _serverTabModel.CertApp = s.Value;
                         break;
                     case ConsoleSettings.ROOTCERTPATH:
+                        if (!_serverTabModel.IsZfpEnabled)
+                        {
+                            failedFlag = true;
+                            break;
+                        }
                         _serverTabModel.CertRoot = s.Value;
                         break;
                     case ConsoleSettings.APPCERTCREDNAME:
+                        if (!_serverTabModel.IsZfpEnabled)
+                        {
+                            failedFlag = true;
+                            break;
+                        }
                         _serverTabModel.CertAppCredName = s.Value;
                         break;
                     default:

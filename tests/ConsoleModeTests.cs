@@ -81,6 +81,7 @@ namespace ServerIPConfig.Tests
         [InlineData("consumerip1=a useoverridesvc=true")]
         [InlineData("consumerip1=a auth=kerberos")]
         [InlineData("consumerip1=a colour=blue")]
+        [InlineData("consumerip1=a appcertpath=x")]
         [InlineData("reset consumerip1=a")]
         public void BadInputShowsHelpAndStoresNothing(string args)
         {
