@@ -51,8 +51,8 @@ namespace ServerIPConfig
 
             //Parse the string settings passed in into a Dictionary
             //Check that all settings passed in are valid and no settings are missing
-            var d = (from x in settings where x.Contains('=') select x.Split('=')).ToDictionary(x => x[0].ToLower(), x => x[1]);
-            // A count mismatch means at least one argument had no '='.
+            var d = (from x in settings where x.Contains('=') select x.Split(new[] { '=' }, 2)).GroupBy(x => x[0].ToLower()).ToDictionary(g => g.Key, g => g.First()[1]);
+            // A count mismatch means at least one argument had no '=' or a key was given twice.
             if (d.Count == 0 || d.Count != settings.Length)
             {
                 DisplayHelp();

@@ -245,30 +245,34 @@ namespace ServerIPConfig
 
         private void _certAppButton_Click(object sender, EventArgs e)
         {
-            var fileDialog = new OpenFileDialog();
-            fileDialog.Filter = "Certificate File|*.pk12|All files (*.*)|*.*";
-            fileDialog.Title = "Select App Certificate File";
-
-            // Opens the dialog in the folder of the path already entered, if there is one.
-            SetInitialDir(_certAppTextBox.Text, fileDialog);
-
-            if (fileDialog.ShowDialog() == DialogResult.OK)
+            using (var fileDialog = new OpenFileDialog())
             {
-                _certAppTextBox.Text = fileDialog.FileName;
+                fileDialog.Filter = "Certificate File|*.pk12|All files (*.*)|*.*";
+                fileDialog.Title = "Select App Certificate File";
+
+                // Opens the dialog in the folder of the path already entered, if there is one.
+                SetInitialDir(_certAppTextBox.Text, fileDialog);
+
+                if (fileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    _certAppTextBox.Text = fileDialog.FileName;
+                }
             }
         }
 
         private void _certRootButton_Click(object sender, EventArgs e)
         {
-            var fileDialog = new OpenFileDialog();
-            fileDialog.Filter = "Certificate File|*.pk7|All files (*.*)|*.*";
-            fileDialog.Title = "Select Root Certificate File";
-
-            SetInitialDir(_certRootTextBox.Text, fileDialog);
-
-            if (fileDialog.ShowDialog() == DialogResult.OK)
+            using (var fileDialog = new OpenFileDialog())
             {
-                _certRootTextBox.Text = fileDialog.FileName;
+                fileDialog.Filter = "Certificate File|*.pk7|All files (*.*)|*.*";
+                fileDialog.Title = "Select Root Certificate File";
+
+                SetInitialDir(_certRootTextBox.Text, fileDialog);
+
+                if (fileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    _certRootTextBox.Text = fileDialog.FileName;
+                }
             }
         }
 

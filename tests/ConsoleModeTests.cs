@@ -17,14 +17,14 @@ namespace ServerIPConfig.Tests
             System.Console.SetOut(output);
 
             Console("ConsumerIP1=10.1.2.3", "CONSUMERPORT2=9001", "useoverridesvc=t",
-                "Auth=AD", "adentry=upn", "pubip2=pub.host", "pubport1=7000");
+                "Auth=AD", "adentry=cn=upn", "pubip2=pub.host", "pubport1=7000");
 
             Assert.Contains("Settings Updated", output.ToString());
             Assert.Equal("10.1.2.3", RegistrySettings.ConsumerPrimaryServerIP.Value);
             Assert.Equal(9001, RegistrySettings.ConsumerSecondaryServerPort.Value);
             Assert.True(RegistrySettings.UseOverrideSetting.Value);
             Assert.True(RegistrySettings.ActiveDirAuthentication.Value);
-            Assert.Equal("upn", RegistrySettings.ActiveDirEntry.Value);
+            Assert.Equal("cn=upn", RegistrySettings.ActiveDirEntry.Value);
             Assert.Equal("pub.host", RegistrySettings.PublisherSecondaryServerIP.Value);
             Assert.Equal(7000, RegistrySettings.PublisherPrimaryServerPort.Value);
         }
@@ -82,6 +82,7 @@ namespace ServerIPConfig.Tests
         [InlineData("consumerip1=a auth=kerberos")]
         [InlineData("consumerip1=a colour=blue")]
         [InlineData("consumerip1=a appcertpath=x")]
+        [InlineData("consumerip1=a ConsumerIP1=b")]
         [InlineData("reset consumerip1=a")]
         public void BadInputShowsHelpAndStoresNothing(string args)
         {
