@@ -155,11 +155,11 @@ namespace ServerIPConfig
 
         private void _publisherCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            var zfpChecked = _publisherCheckBox.Checked;
+            var useBloombergConfig = _publisherCheckBox.Checked;
 
             // The copy happens once, when the box is checked. Later edits to the consumer fields
             // are not mirrored. Unchecking keeps the copied values and only re-enables the panel.
-            if(zfpChecked)
+            if(useBloombergConfig)
             {
                 // just copy them over for convenience
                 _publisherPrimaryIPTextBox.Text = _consumerPrimaryIPTextBox.Text;
@@ -168,7 +168,7 @@ namespace ServerIPConfig
                 _publisherSecondaryPortTextBox.Text = _consumerSecondaryPortTextBox.Text;
             }
 
-            _publisherPanel.Enabled = !zfpChecked;
+            _publisherPanel.Enabled = !useBloombergConfig;
         }
 
         /// <summary>
