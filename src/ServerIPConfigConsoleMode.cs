@@ -51,9 +51,9 @@ namespace ServerIPConfig
 
             //Parse the string settings passed in into a Dictionary
             //Check that all settings passed in are valid and no settings are missing
-            var d = (from x in settings where x.Contains('=') select x.Split(new[] { '=' }, 2)).GroupBy(x => x[0].ToLower()).ToDictionary(g => g.Key, g => g.First()[1]);
+            var parsedSettings = (from x in settings where x.Contains('=') select x.Split(new[] { '=' }, 2)).GroupBy(x => x[0].ToLower()).ToDictionary(g => g.Key, g => g.First()[1]);
             // A count mismatch means at least one argument had no '=' or a key was given twice.
-            if (d.Count == 0 || d.Count != settings.Length)
+            if (parsedSettings.Count == 0 || parsedSettings.Count != settings.Length)
             {
                 DisplayHelp();
                 return;
@@ -68,7 +68,7 @@ namespace ServerIPConfig
             bool boolResult;
             // Values go into the in-memory model as they parse, but Save runs only after every
             // entry succeeds. Any early return leaves the registry unchanged.
-            foreach (var s in d)
+            foreach (var s in parsedSettings)
             {
                 // Catches "key=" with nothing after the '='.
                 if (s.Value.Length == 0)
@@ -156,7 +156,7 @@ namespace ServerIPConfig
                             failedFlag = true;
                             break;
                         }
-                        _serverTabModel.ActiveDirAuthentication = authenticateType == ConsoleSettings.AD ? true : false;
+                        _serverTabModel.ActiveDirAuthentication = authenticateType == ConsoleSettings.AD;
                         break;
                     case ConsoleSettings.ADENTRY:
                         _serverTabModel.ActiveDirEntry = s.Value;
