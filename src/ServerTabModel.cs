@@ -10,7 +10,7 @@ namespace ServerIPConfig
     {
         /// <summary>
         /// Both flags are read once, when the model is built, and fixed for its lifetime. A
-        /// registry change made while the wizard is open does not change which settings are loaded
+        /// registry change made while the dialog is open does not change which settings are loaded
         /// or saved.
         /// </summary>
         readonly bool _isZfpEnabled = ApiRegistrySettings.IsZfpEnabled.Value && !ApiRegistrySettings.IsDisabledForPersistenceLibrary.Value;
